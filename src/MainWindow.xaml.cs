@@ -80,7 +80,7 @@ namespace WpfApplication6
 
         private void btnShowParent_Click_1(object sender, RoutedEventArgs e)
         {
-            MessageBox.Show(rtb.Selection.Start.Paragraph.ToString());
+            MessageBox.Show((rtb.Selection.Start.Paragraph ?? rtb.Selection.Start.Parent).ToString());//光标不在段落里时显示它所在的元素
         }
 
         private void btnInsertElement_Click_1(object sender, RoutedEventArgs e)
