@@ -25,7 +25,7 @@ namespace WpfApplication6
             Paragraph test = new Paragraph();
             Run myText = new Run();
             myText.Text = "我是红色的Run";
-            myText.Background = new SolidColorBrush(Color.FromRgb(255, 0, 0));//这里设置背景色为红色，你可以设置前景色，大小，文字....随你喜欢
+            myText.Background = new SolidColorBrush(Colors.Red);//这里设置背景色为红色，你可以设置前景色，大小，文字....随你喜欢
             test.Inlines.Add(myText);
             Hyperlink hp = new Hyperlink();
             hp.Inlines.Add("我是博客园主页的链接");
