@@ -85,8 +85,8 @@ namespace WpfApplication6
 
         private void btnInsertElement_Click_1(object sender, RoutedEventArgs e)
         {
-            TextPointer curPositon = rtb.Selection.Start;
-            Run run = new Run("测试", curPositon);//在光标位置插入这个Run
+            TextPointer curPosition = rtb.Selection.Start;
+            Run run = new Run("测试", curPosition);//在光标位置插入这个Run
             TextPointer afterRange = run.ContentEnd;//定义ContentEnd处开始的Range
             TextRange range = new TextRange(afterRange, rtb.Selection.End);//定义光标位置结束的Range
             range.Text = "";//把range的值清空，相当于删除了range区域的元素
